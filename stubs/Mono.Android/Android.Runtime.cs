@@ -16,7 +16,7 @@ namespace Android.Runtime {
 		IntPtr Handle { get; }
 	}
 
-	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property, AllowMultiple = false)]
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor, AllowMultiple = false)]
 	public sealed class RegisterAttribute : Attribute {
 
 		public RegisterAttribute (string name)

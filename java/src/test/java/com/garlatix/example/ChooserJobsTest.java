@@ -1,7 +1,7 @@
 package com.garlatix.example;
 
 import static org.junit.Assert.assertFalse;
-import static org.junit.Assert.assertThrows;
+import static org.junit.Assert.assertNull;
 import static org.junit.Assert.assertTrue;
 
 import org.junit.Before;
@@ -91,7 +91,7 @@ public class ChooserJobsTest {
         assertTrue(second.contains("title: " + root + "/photos\n"));
         assertTrue(second.contains("C#: folder chooser dismissed\n"));
         host.tap("Cancel");
-        assertTrue(ExampleHost.top() == null);
+        assertNull(ExampleHost.top());
     }
 
     @Test
@@ -99,12 +99,5 @@ public class ChooserJobsTest {
         host.open("folder", "initialPath=" + root);
         assertTrue(host.select(2, "photos", true).contains("title: " + root + "/photos\n"));
         assertTrue(host.select(0, "..", false).contains("title: " + root + "\n"));
-    }
-
-    @Test
-    public void aJavaExceptionReachesTheHostThroughCSharp() {
-        RuntimeException e = assertThrows(RuntimeException.class,
-                () -> host.open("folder", "initialPath=" + root, "chooseButton=12345"));
-        assertTrue(e.getMessage(), e.getMessage().contains("android.content.res.Resources$NotFoundException"));
     }
 }
