@@ -4,10 +4,12 @@ import static org.robolectric.Shadows.shadowOf;
 
 import android.app.Dialog;
 import android.os.Looper;
+import android.view.View;
 import android.widget.Button;
 import android.widget.EditText;
 import android.widget.ListAdapter;
 import android.widget.ListView;
+import android.widget.TextView;
 import android.widget.Toast;
 
 import com.garlatix.host.Mono;
@@ -115,7 +117,7 @@ public final class ExampleHost {
         if (dialog == null) {
             out.append("no dialog shown\n");
         } else {
-            out.append("title: ").append(((android.widget.TextView) dialog.findViewById(android.R.id.title)).getText()).append('\n');
+            out.append("title: ").append(((TextView) dialog.findViewById(android.R.id.title)).getText()).append('\n');
             ListAdapter items = ((ListView) dialog.findViewById(android.R.id.list)).getAdapter();
             out.append("items:");
             for (int i = 0; i < items.getCount(); i++) {
@@ -129,7 +131,7 @@ public final class ExampleHost {
                 }
             }
             EditText field = dialog.findViewById(android.R.id.edit);
-            if (field.getVisibility() == android.view.View.VISIBLE) {
+            if (field.getVisibility() == View.VISIBLE) {
                 out.append("\nfield: ").append(field.getText()).append(" (").append(field.getHint()).append(')');
             }
             out.append('\n');
