@@ -58,6 +58,11 @@ public class ChooserJobsTest {
         assertTrue(refused.contains("message: Unable to create folder\n"));
         assertTrue(refused.contains("items: [..] [fresh] [music] [photos]\n"));
         assertFalse(new File(root, "missing").exists());
+
+        host.tap("New folder");
+        host.type("photos/inside");
+        assertTrue(host.tap("OK").contains("message: Unable to create folder\n"));
+        assertFalse(new File(root, "photos/inside").exists());
     }
 
     @Test
@@ -73,6 +78,7 @@ public class ChooserJobsTest {
         String photos = "initialPath=" + root + "/photos";
         assertTrue(host.open("file", photos, "mimeType=image/*").contains("items: [..] [2024] [cat.png] [dog.jpg]\n"));
         assertTrue(host.open("file", photos, "mimeType=text/plain").contains("items: [..] [2024] [notes.txt]\n"));
+        assertTrue(host.open("file", photos, "mimeType=*/*").contains("[cat.png] [dog.jpg] [notes.txt] [readme.md]\n"));
         assertTrue(host.open("file", photos, "extensions=.md,.png").contains("items: [..] [2024] [cat.png] [readme.md]\n"));
     }
 

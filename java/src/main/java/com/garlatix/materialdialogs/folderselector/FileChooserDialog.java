@@ -68,15 +68,15 @@ public class FileChooserDialog extends DialogFragment implements MaterialDialog.
 
     /**
      * Folders always pass. A file passes when its extension's MIME type matches mimeType ("image/*"
-     * matches every image type) and its name ends with one of the extensions; a null mimeType and a
-     * null or empty extensions array filter nothing.
+     * matches every image type) and its name ends with one of the extensions; a null or all-types
+     * mimeType and a null or empty extensions array filter nothing.
      */
     static boolean accept(File file, String mimeType, String[] extensions) {
         if (file.isDirectory()) {
             return true;
         }
         String name = file.getName().toLowerCase(Locale.ROOT);
-        if (mimeType != null) {
+        if (mimeType != null && !mimeType.equals("*/*")) {
             String type = MimeTypeMap.getSingleton()
                     .getMimeTypeFromExtension(name.substring(name.lastIndexOf('.') + 1));
             boolean wildcard = mimeType.endsWith("/*");

@@ -103,7 +103,8 @@ public class FolderChooserDialog extends DialogFragment implements MaterialDialo
         prompt.addButton(android.R.id.button2, getString(R.string.md_cancel_label), v -> prompt.dismiss());
         prompt.addButton(android.R.id.button1, getString(R.string.md_ok_label), v -> {
             prompt.dismiss();
-            if (new File(parentFolder, name.getText().toString()).mkdir()) {
+            File folder = new File(parentFolder, name.getText().toString());
+            if (parentFolder.equals(folder.getParentFile()) && folder.mkdir()) {
                 showFolder((MaterialDialog) getDialog());
             } else {
                 Toast.makeText(requireContext(), R.string.md_new_folder_failed, Toast.LENGTH_SHORT).show();
