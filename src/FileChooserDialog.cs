@@ -196,12 +196,10 @@ namespace GarlaTix.MaterialDialogs.FolderSelector
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (native_p0);
-					global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder __ret;
 					if (GetType () == ThresholdType)
-						__ret = global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallObjectMethod (Handle, id_extensionsFilter_arrayLjava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+						return global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallObjectMethod (Handle, id_extensionsFilter_arrayLjava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 					else
-						__ret = global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "extensionsFilter", "([Ljava/lang/String;)Lcom/garlatix/materialdialogs/folderselector/FileChooserDialog$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
-					return __ret;
+						return global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "extensionsFilter", "([Ljava/lang/String;)Lcom/garlatix/materialdialogs/folderselector/FileChooserDialog$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
 				} finally {
 					// CopyArray must run before DeleteLocalRef, because native_p0 is invalid after
 					// the delete. The copy-back puts Java-side changes into the caller's array.
@@ -247,12 +245,10 @@ namespace GarlaTix.MaterialDialogs.FolderSelector
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (native_p0);
-					global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder __ret;
 					if (GetType () == ThresholdType)
-						__ret = global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallObjectMethod (Handle, id_goUpLabel_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+						return global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallObjectMethod (Handle, id_goUpLabel_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 					else
-						__ret = global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "goUpLabel", "(Ljava/lang/String;)Lcom/garlatix/materialdialogs/folderselector/FileChooserDialog$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
-					return __ret;
+						return global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "goUpLabel", "(Ljava/lang/String;)Lcom/garlatix/materialdialogs/folderselector/FileChooserDialog$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_p0);
 				}
@@ -286,12 +282,10 @@ namespace GarlaTix.MaterialDialogs.FolderSelector
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (native_p0);
-					global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder __ret;
 					if (GetType () == ThresholdType)
-						__ret = global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallObjectMethod (Handle, id_initialPath_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+						return global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallObjectMethod (Handle, id_initialPath_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 					else
-						__ret = global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "initialPath", "(Ljava/lang/String;)Lcom/garlatix/materialdialogs/folderselector/FileChooserDialog$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
-					return __ret;
+						return global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "initialPath", "(Ljava/lang/String;)Lcom/garlatix/materialdialogs/folderselector/FileChooserDialog$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_p0);
 				}
@@ -325,12 +319,10 @@ namespace GarlaTix.MaterialDialogs.FolderSelector
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (native_p0);
-					global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder __ret;
 					if (GetType () == ThresholdType)
-						__ret = global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallObjectMethod (Handle, id_mimeType_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+						return global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallObjectMethod (Handle, id_mimeType_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 					else
-						__ret = global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "mimeType", "(Ljava/lang/String;)Lcom/garlatix/materialdialogs/folderselector/FileChooserDialog$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
-					return __ret;
+						return global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "mimeType", "(Ljava/lang/String;)Lcom/garlatix/materialdialogs/folderselector/FileChooserDialog$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_p0);
 				}
@@ -394,12 +386,10 @@ namespace GarlaTix.MaterialDialogs.FolderSelector
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (native_p0);
-					global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder __ret;
 					if (GetType () == ThresholdType)
-						__ret = global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallObjectMethod (Handle, id_tag_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+						return global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallObjectMethod (Handle, id_tag_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 					else
-						__ret = global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "tag", "(Ljava/lang/String;)Lcom/garlatix/materialdialogs/folderselector/FileChooserDialog$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
-					return __ret;
+						return global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.Builder> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "tag", "(Ljava/lang/String;)Lcom/garlatix/materialdialogs/folderselector/FileChooserDialog$Builder;"), __args), JniHandleOwnership.TransferLocalRef);
 				} finally {
 					JNIEnv.DeleteLocalRef (native_p0);
 				}
@@ -607,8 +597,7 @@ namespace GarlaTix.MaterialDialogs.FolderSelector
 				global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.FileSorter __this = global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.FileSorter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Java.IO.File p0 = global::Java.Lang.Object.GetObject<global::Java.IO.File> (native_p0, JniHandleOwnership.DoNotTransfer);
 				global::Java.IO.File p1 = global::Java.Lang.Object.GetObject<global::Java.IO.File> (native_p1, JniHandleOwnership.DoNotTransfer);
-				int __ret = __this.Compare (p0, p1);
-				return __ret;
+				return __this.Compare (p0, p1);
 			}
 #pragma warning restore 0169
 
@@ -622,14 +611,12 @@ namespace GarlaTix.MaterialDialogs.FolderSelector
 				JValue* __args = stackalloc JValue [2];
 				__args [0] = new JValue (p0);
 				__args [1] = new JValue (p1);
-				int __ret;
 				// Uses the same virtual or nonvirtual split as the Builder methods, so a
 				// subclass's base.Compare runs the Java comparison instead of recursing.
 				if (GetType () == ThresholdType)
-					__ret = JNIEnv.CallIntMethod (Handle, id_compare_Ljava_io_File_Ljava_io_File_, __args);
+					return JNIEnv.CallIntMethod (Handle, id_compare_Ljava_io_File_Ljava_io_File_, __args);
 				else
-					__ret = JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "compare", "(Ljava/io/File;Ljava/io/File;)I"), __args);
-				return __ret;
+					return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "compare", "(Ljava/io/File;Ljava/io/File;)I"), __args);
 			}
 
 			static Delegate cb_compare_Ljava_lang_Object_Ljava_lang_Object_;
@@ -646,8 +633,7 @@ namespace GarlaTix.MaterialDialogs.FolderSelector
 				global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.FileSorter __this = global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog.FileSorter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 				global::Java.Lang.Object p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p0, JniHandleOwnership.DoNotTransfer);
 				global::Java.Lang.Object p1 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_p1, JniHandleOwnership.DoNotTransfer);
-				int __ret = __this.Compare (p0, p1);
-				return __ret;
+				return __this.Compare (p0, p1);
 			}
 #pragma warning restore 0169
 
@@ -665,12 +651,10 @@ namespace GarlaTix.MaterialDialogs.FolderSelector
 				JValue* __args = stackalloc JValue [2];
 				__args [0] = new JValue (p0);
 				__args [1] = new JValue (p1);
-				int __ret;
 				if (GetType () == ThresholdType)
-					__ret = JNIEnv.CallIntMethod (Handle, id_compare_Ljava_lang_Object_Ljava_lang_Object_, __args);
+					return JNIEnv.CallIntMethod (Handle, id_compare_Ljava_lang_Object_Ljava_lang_Object_, __args);
 				else
-					__ret = JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "compare", "(Ljava/lang/Object;Ljava/lang/Object;)I"), __args);
-				return __ret;
+					return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "compare", "(Ljava/lang/Object;Ljava/lang/Object;)I"), __args);
 			}
 		}
 		internal static new IntPtr java_class_handle;

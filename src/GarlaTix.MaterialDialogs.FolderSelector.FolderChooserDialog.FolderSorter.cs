@@ -62,14 +62,12 @@ namespace GarlaTix.MaterialDialogs.FolderSelector {
 				JValue* __args = stackalloc JValue [2];
 				__args [0] = new JValue (p0);
 				__args [1] = new JValue (p1);
-				int __ret;
 				// The nonvirtual path keeps a managed override that calls the base from
 				// re-entering itself.
 				if (GetType () == ThresholdType)
-					__ret = JNIEnv.CallIntMethod  (Handle, id_compare_Ljava_io_File_Ljava_io_File_, __args);
+					return JNIEnv.CallIntMethod  (Handle, id_compare_Ljava_io_File_Ljava_io_File_, __args);
 				else
-					__ret = JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "compare", "(Ljava/io/File;Ljava/io/File;)I"), __args);
-				return __ret;
+					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "compare", "(Ljava/io/File;Ljava/io/File;)I"), __args);
 			}
 
 			static Delegate cb_compare_Ljava_lang_Object_Ljava_lang_Object_;
@@ -103,12 +101,10 @@ namespace GarlaTix.MaterialDialogs.FolderSelector {
 				JValue* __args = stackalloc JValue [2];
 				__args [0] = new JValue (p0);
 				__args [1] = new JValue (p1);
-				int __ret;
 				if (GetType () == ThresholdType)
-					__ret = JNIEnv.CallIntMethod  (Handle, id_compare_Ljava_lang_Object_Ljava_lang_Object_, __args);
+					return JNIEnv.CallIntMethod  (Handle, id_compare_Ljava_lang_Object_Ljava_lang_Object_, __args);
 				else
-					__ret = JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "compare", "(Ljava/lang/Object;Ljava/lang/Object;)I"), __args);
-				return __ret;
+					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "compare", "(Ljava/lang/Object;Ljava/lang/Object;)I"), __args);
 			}
 
 		}
