@@ -45,8 +45,8 @@ namespace GarlaTix.MaterialDialogs.FolderSelector
 			/// </summary>
 			protected Builder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-			static IntPtr id_ctor_Landroid_support_v7_app_AppCompatActivity_;
-			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.garlatix.materialdialogs.folderselector']/class[@name='FileChooserDialog.Builder']/constructor[@name='FileChooserDialog.Builder' and count(parameter)=1 and parameter[1][@type='android.support.v7.app.AppCompatActivity']]"
+			static IntPtr id_ctor_Landroidx_appcompat_app_AppCompatActivity_;
+			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.garlatix.materialdialogs.folderselector']/class[@name='FileChooserDialog.Builder']/constructor[@name='FileChooserDialog.Builder' and count(parameter)=1 and parameter[1][@type='androidx.appcompat.app.AppCompatActivity']]"
 			[Register (".ctor", "(Landroidx/appcompat/app/AppCompatActivity;)V", "")]
 			public unsafe Builder (global::AndroidX.AppCompat.App.AppCompatActivity p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
@@ -74,12 +74,12 @@ namespace GarlaTix.MaterialDialogs.FolderSelector
 
 				// A method ID stays valid while its class is loaded, so the lookup is done once
 				// and cached in a static field.
-				if (id_ctor_Landroid_support_v7_app_AppCompatActivity_ == IntPtr.Zero)
-					id_ctor_Landroid_support_v7_app_AppCompatActivity_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroidx/appcompat/app/AppCompatActivity;)V");
+				if (id_ctor_Landroidx_appcompat_app_AppCompatActivity_ == IntPtr.Zero)
+					id_ctor_Landroidx_appcompat_app_AppCompatActivity_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroidx/appcompat/app/AppCompatActivity;)V");
 				SetHandle (
-						JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_support_v7_app_AppCompatActivity_, __args),
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroidx_appcompat_app_AppCompatActivity_, __args),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_support_v7_app_AppCompatActivity_, __args);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroidx_appcompat_app_AppCompatActivity_, __args);
 			}
 
 			static Delegate cb_build;
@@ -804,16 +804,16 @@ namespace GarlaTix.MaterialDialogs.FolderSelector
 				jls_p3.Dispose ();
 		}
 
-		static Delegate cb_show_Landroid_support_v4_app_FragmentActivity_;
+		static Delegate cb_show_Landroidx_fragment_app_FragmentActivity_;
 #pragma warning disable 0169
-		static Delegate GetShow_Landroid_support_v4_app_FragmentActivity_Handler ()
+		static Delegate GetShow_Landroidx_fragment_app_FragmentActivity_Handler ()
 		{
-			if (cb_show_Landroid_support_v4_app_FragmentActivity_ == null)
-				cb_show_Landroid_support_v4_app_FragmentActivity_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_Show_Landroid_support_v4_app_FragmentActivity_);
-			return cb_show_Landroid_support_v4_app_FragmentActivity_;
+			if (cb_show_Landroidx_fragment_app_FragmentActivity_ == null)
+				cb_show_Landroidx_fragment_app_FragmentActivity_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_Show_Landroidx_fragment_app_FragmentActivity_);
+			return cb_show_Landroidx_fragment_app_FragmentActivity_;
 		}
 
-		static void n_Show_Landroid_support_v4_app_FragmentActivity_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_Show_Landroidx_fragment_app_FragmentActivity_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog __this = global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FileChooserDialog> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::AndroidX.Fragment.App.FragmentActivity p0 = global::Java.Lang.Object.GetObject<global::AndroidX.Fragment.App.FragmentActivity> (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -821,19 +821,19 @@ namespace GarlaTix.MaterialDialogs.FolderSelector
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_show_Landroid_support_v4_app_FragmentActivity_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.garlatix.materialdialogs.folderselector']/class[@name='FileChooserDialog']/method[@name='show' and count(parameter)=1 and parameter[1][@type='android.support.v4.app.FragmentActivity']]"
-		[Register ("show", "(Landroidx/fragment/app/FragmentActivity;)V", "GetShow_Landroid_support_v4_app_FragmentActivity_Handler")]
+		static IntPtr id_show_Landroidx_fragment_app_FragmentActivity_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.garlatix.materialdialogs.folderselector']/class[@name='FileChooserDialog']/method[@name='show' and count(parameter)=1 and parameter[1][@type='androidx.fragment.app.FragmentActivity']]"
+		[Register ("show", "(Landroidx/fragment/app/FragmentActivity;)V", "GetShow_Landroidx_fragment_app_FragmentActivity_Handler")]
 		public virtual unsafe void Show (global::AndroidX.Fragment.App.FragmentActivity p0)
 		{
-			if (id_show_Landroid_support_v4_app_FragmentActivity_ == IntPtr.Zero)
-				id_show_Landroid_support_v4_app_FragmentActivity_ = JNIEnv.GetMethodID (class_ref, "show", "(Landroidx/fragment/app/FragmentActivity;)V");
+			if (id_show_Landroidx_fragment_app_FragmentActivity_ == IntPtr.Zero)
+				id_show_Landroidx_fragment_app_FragmentActivity_ = JNIEnv.GetMethodID (class_ref, "show", "(Landroidx/fragment/app/FragmentActivity;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			// Same virtual or nonvirtual split, so a subclass that overrides Show and calls
 			// base.Show still reaches the Java show.
 			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod  (Handle, id_show_Landroid_support_v4_app_FragmentActivity_, __args);
+				JNIEnv.CallVoidMethod  (Handle, id_show_Landroidx_fragment_app_FragmentActivity_, __args);
 			else
 				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "show", "(Landroidx/fragment/app/FragmentActivity;)V"), __args);
 		}

@@ -146,20 +146,20 @@ namespace GarlaTix.MaterialDialogs.FolderSelector {
 				jls_p3.Dispose ();
 		}
 
-		static Delegate cb_show_Landroid_support_v4_app_FragmentActivity_;
+		static Delegate cb_show_Landroidx_fragment_app_FragmentActivity_;
 #pragma warning disable 0169
-		static Delegate GetShow_Landroid_support_v4_app_FragmentActivity_Handler ()
+		static Delegate GetShow_Landroidx_fragment_app_FragmentActivity_Handler ()
 		{
-			if (cb_show_Landroid_support_v4_app_FragmentActivity_ == null)
-				cb_show_Landroid_support_v4_app_FragmentActivity_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_Show_Landroid_support_v4_app_FragmentActivity_);
-			return cb_show_Landroid_support_v4_app_FragmentActivity_;
+			if (cb_show_Landroidx_fragment_app_FragmentActivity_ == null)
+				cb_show_Landroidx_fragment_app_FragmentActivity_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_Show_Landroidx_fragment_app_FragmentActivity_);
+			return cb_show_Landroidx_fragment_app_FragmentActivity_;
 		}
 
 		/// <summary>
 		/// Entry point for Java's show(FragmentActivity). The activity reference is borrowed and is
 		/// not released here.
 		/// </summary>
-		static void n_Show_Landroid_support_v4_app_FragmentActivity_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_Show_Landroidx_fragment_app_FragmentActivity_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			global::GarlaTix.MaterialDialogs.FolderSelector.FolderChooserDialog __this = global::Java.Lang.Object.GetObject<global::GarlaTix.MaterialDialogs.FolderSelector.FolderChooserDialog> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::AndroidX.Fragment.App.FragmentActivity p0 = global::Java.Lang.Object.GetObject<global::AndroidX.Fragment.App.FragmentActivity> (native_p0, JniHandleOwnership.DoNotTransfer);
@@ -167,22 +167,22 @@ namespace GarlaTix.MaterialDialogs.FolderSelector {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_show_Landroid_support_v4_app_FragmentActivity_;
+		static IntPtr id_show_Landroidx_fragment_app_FragmentActivity_;
 		/// <summary>
 		/// The third Register argument must equal the handler method's name character for
 		/// character. The bound Java method is chosen by the signature string, which takes an
 		/// androidx FragmentActivity.
 		/// </summary>
-		[global::Android.Runtime.Register ("show", "(Landroidx/fragment/app/FragmentActivity;)V", "GetShow_Landroid_support_v4_app_FragmentActivity_Handler")]
+		[global::Android.Runtime.Register ("show", "(Landroidx/fragment/app/FragmentActivity;)V", "GetShow_Landroidx_fragment_app_FragmentActivity_Handler")]
 		public virtual unsafe void Show (global::AndroidX.Fragment.App.FragmentActivity p0)
 		{
-			if (id_show_Landroid_support_v4_app_FragmentActivity_ == IntPtr.Zero)
-				id_show_Landroid_support_v4_app_FragmentActivity_ = JNIEnv.GetMethodID (class_ref, "show", "(Landroidx/fragment/app/FragmentActivity;)V");
+			if (id_show_Landroidx_fragment_app_FragmentActivity_ == IntPtr.Zero)
+				id_show_Landroidx_fragment_app_FragmentActivity_ = JNIEnv.GetMethodID (class_ref, "show", "(Landroidx/fragment/app/FragmentActivity;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			// Same virtual/nonvirtual split as in OnSelection, for the same recursion reason.
 			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod  (Handle, id_show_Landroid_support_v4_app_FragmentActivity_, __args);
+				JNIEnv.CallVoidMethod  (Handle, id_show_Landroidx_fragment_app_FragmentActivity_, __args);
 			else
 				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "show", "(Landroidx/fragment/app/FragmentActivity;)V"), __args);
 		}
@@ -216,7 +216,7 @@ namespace GarlaTix.MaterialDialogs.FolderSelector {
 			/// </summary>
 			protected Builder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-			static IntPtr id_ctor_Landroid_support_v7_app_AppCompatActivity_;
+			static IntPtr id_ctor_Landroidx_appcompat_app_AppCompatActivity_;
 			[global::Android.Runtime.Register (".ctor", "(Landroidx/appcompat/app/AppCompatActivity;)V", "")]
 			public unsafe Builder (global::AndroidX.AppCompat.App.AppCompatActivity p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
@@ -231,7 +231,7 @@ namespace GarlaTix.MaterialDialogs.FolderSelector {
 				__args [0] = new JValue (p0);
 				// For a managed subclass, the constructor is located by signature string on the
 				// subclass's Java type, because its method ID differs from
-				// id_ctor_Landroid_support_v7_app_AppCompatActivity_.
+				// id_ctor_Landroidx_appcompat_app_AppCompatActivity_.
 				if (GetType () != typeof (Builder)) {
 					SetHandle (
 							global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(Landroidx/appcompat/app/AppCompatActivity;)V", __args),
@@ -240,12 +240,12 @@ namespace GarlaTix.MaterialDialogs.FolderSelector {
 					return;
 				}
 
-				if (id_ctor_Landroid_support_v7_app_AppCompatActivity_ == IntPtr.Zero)
-					id_ctor_Landroid_support_v7_app_AppCompatActivity_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroidx/appcompat/app/AppCompatActivity;)V");
+				if (id_ctor_Landroidx_appcompat_app_AppCompatActivity_ == IntPtr.Zero)
+					id_ctor_Landroidx_appcompat_app_AppCompatActivity_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroidx/appcompat/app/AppCompatActivity;)V");
 				SetHandle (
-						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_support_v7_app_AppCompatActivity_, __args),
+						global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroidx_appcompat_app_AppCompatActivity_, __args),
 						JniHandleOwnership.TransferLocalRef);
-				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_support_v7_app_AppCompatActivity_, __args);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroidx_appcompat_app_AppCompatActivity_, __args);
 			}
 
 			static Delegate cb_allowNewFolder_ZI;
