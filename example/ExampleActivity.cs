@@ -30,20 +30,20 @@ namespace Example {
 		/// </summary>
 		public void Open (string[] options)
 		{
-			var o = new Dictionary<string, string> ();
+			var values = new Dictionary<string, string> ();
 			for (int i = 1; i < options.Length; i++) {
 				string[] pair = options [i].Split (new[] { '=' }, 2);
-				o [pair [0]] = pair.Length > 1 ? pair [1] : "true";
+				values [pair [0]] = pair.Length > 1 ? pair [1] : "true";
 			}
 			if (options [0] == "folder") {
 				var builder = new FolderChooserDialog.Builder (this);
-				if (o.ContainsKey ("initialPath")) builder = builder.InitialPath (o ["initialPath"]);
-				if (o.ContainsKey ("goUpLabel")) builder = builder.GoUpLabel (o ["goUpLabel"]);
-				if (o.ContainsKey ("tag")) builder = builder.Tag (o ["tag"]);
-				if (o.ContainsKey ("chooseButton")) builder = builder.ChooseButton (int.Parse (o ["chooseButton"]));
-				if (o.ContainsKey ("cancelButton")) builder = builder.CancelButton (int.Parse (o ["cancelButton"]));
-				if (o.ContainsKey ("allowNewFolder")) builder = builder.AllowNewFolder (o ["allowNewFolder"] == "true", 0);
-				if (o.ContainsKey ("build")) {
+				if (values.ContainsKey ("initialPath")) builder = builder.InitialPath (values ["initialPath"]);
+				if (values.ContainsKey ("goUpLabel")) builder = builder.GoUpLabel (values ["goUpLabel"]);
+				if (values.ContainsKey ("tag")) builder = builder.Tag (values ["tag"]);
+				if (values.ContainsKey ("chooseButton")) builder = builder.ChooseButton (int.Parse (values ["chooseButton"]));
+				if (values.ContainsKey ("cancelButton")) builder = builder.CancelButton (int.Parse (values ["cancelButton"]));
+				if (values.ContainsKey ("allowNewFolder")) builder = builder.AllowNewFolder (values ["allowNewFolder"] == "true", 0);
+				if (values.ContainsKey ("build")) {
 					folderChooser = builder.Build ();
 					folderChooser.Show (this);
 				} else {
@@ -52,13 +52,13 @@ namespace Example {
 				fileChooser = null;
 			} else {
 				var builder = new FileChooserDialog.Builder (this);
-				if (o.ContainsKey ("initialPath")) builder = builder.InitialPath (o ["initialPath"]);
-				if (o.ContainsKey ("goUpLabel")) builder = builder.GoUpLabel (o ["goUpLabel"]);
-				if (o.ContainsKey ("tag")) builder = builder.Tag (o ["tag"]);
-				if (o.ContainsKey ("cancelButton")) builder = builder.CancelButton (int.Parse (o ["cancelButton"]));
-				if (o.ContainsKey ("mimeType")) builder = builder.MimeType (o ["mimeType"]);
-				if (o.ContainsKey ("extensions")) builder = builder.ExtensionsFilter (o ["extensions"].Split (','));
-				if (o.ContainsKey ("build")) {
+				if (values.ContainsKey ("initialPath")) builder = builder.InitialPath (values ["initialPath"]);
+				if (values.ContainsKey ("goUpLabel")) builder = builder.GoUpLabel (values ["goUpLabel"]);
+				if (values.ContainsKey ("tag")) builder = builder.Tag (values ["tag"]);
+				if (values.ContainsKey ("cancelButton")) builder = builder.CancelButton (int.Parse (values ["cancelButton"]));
+				if (values.ContainsKey ("mimeType")) builder = builder.MimeType (values ["mimeType"]);
+				if (values.ContainsKey ("extensions")) builder = builder.ExtensionsFilter (values ["extensions"].Split (','));
+				if (values.ContainsKey ("build")) {
 					fileChooser = builder.Build ();
 					fileChooser.Show (this);
 				} else {
@@ -130,9 +130,9 @@ namespace Example {
 		/// </summary>
 		public static string TakeReport (IntPtr jnienv, IntPtr[] objects)
 		{
-			string s = report.ToString ();
+			string lines = report.ToString ();
 			report.Clear ();
-			return s;
+			return lines;
 		}
 	}
 }
